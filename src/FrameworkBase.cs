@@ -59,7 +59,7 @@ public class FrameworkBase {
 	/// </summary>
 	/// <param name="text">Text.</param>
 	public static void Log(UnityEngine.Object text, UnityEngine.Object context = null) {
-		object heading = "<size=" + HeadingSize + ">" + text + "</size>\n";
+		string heading = "<size=" + HeadingSize + ">" + text + "</size>\n";
 
 		if (context == null) {
 			Debug.Log(heading, text);	
@@ -74,7 +74,7 @@ public class FrameworkBase {
 	/// </summary>
 	/// <param name="text">Text.</param>
 	public static void LogWarning(string text, UnityEngine.Object context = null) {
-		object heading = "<size=" + HeadingSize + ">" + text + "</size>\n";
+		string heading = "<size=" + HeadingSize + ">" + text + "</size>\n";
 
 		if (context == null) {
 			Debug.LogWarning(heading);
